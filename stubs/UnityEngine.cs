@@ -47,6 +47,7 @@ public class GameObject : Object
     public string tag;
     public int layer;
     public bool activeSelf = true;
+    internal bool started;
     public Transform transform = new();
     internal List<Component> components = new();
 
@@ -95,7 +96,6 @@ public static class Engine
 {
     public static List<GameObject> scene = new();
     internal static KeyCode[] keysDown;
-    static HashSet<GameObject> started = new();
 
     public static void Frame(float deltaTime, params KeyCode[] keys)
     {
@@ -103,8 +103,9 @@ public static class Engine
         keysDown = keys;
         foreach (GameObject gameObject in scene.ToArray().Where(o => scene.Contains(o) && o.activeSelf))
         {
-            if (started.Add(gameObject))
+            if (!gameObject.started)
             {
+                gameObject.started = true;
                 gameObject.SendMessage("Start");
             }
             gameObject.SendMessage("Update");
